@@ -1,0 +1,39 @@
+using System.ComponentModel;
+using Android.Content;
+using App_eParkingXamarin.Renderer;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace App_eParkingXamarin.Droid
+{
+    public class AutoSuggestBoxAndroid : EntryRenderer
+    {
+        public AutoSuggestBoxAndroid(Context context) : base(context)
+        {
+
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+        {
+            base.OnElementChanged(e);
+        }
+
+        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            Color invalidateColor = AppConfig.InvalidateColor;
+            base.OnElementPropertyChanged(sender, e);
+
+            if (e.PropertyName == ExtendedEntry.required.PropertyName)
+            {
+                if (((ExtendedEntry)Element).isRequired)
+                {
+                    Element.PlaceholderColor = invalidateColor;
+                }
+                else
+                {
+                    Element.PlaceholderColor = AppConfig.placeHolderColor;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Xamarin.CommunityToolkit.Helpers;
+using Xamarin.Forms;
+
+namespace Xamarin.CommunityToolkit.Initializer
+{
+    sealed class XCTInitCaller
+    {
+        public void CallInit()
+        {
+            XCT.Init();
+        }
+    }
+}
