@@ -4,6 +4,7 @@ using AndroidHUD;
 using App_eParkingXamarin.Services;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(App_eParkingXamarin.Droid.ProgressLoader))]
 namespace App_eParkingXamarin.Droid
 {
     public class ProgressLoader : IProgressInterface
