@@ -76,13 +76,15 @@ public class MainActivityTests
     [Fact]
     public void ParkThatCannotBeReachedIsLoggedAndTheAppStillLoads()
     {
+        // Listed before the others, which still get their clients.
         var unreachable = new Park(9, "merchant-far", new(), new(), "http://localhost:9/parks/9");
-        Server.Data.Parks.Add(unreachable);
+        Server.Data.Parks.Insert(0, unreachable);
         try
         {
             Host.Start();
 
             Assert.IsType<App>(Application.Current);
+            Assert.Equal(3, MainActivity.LogoutParkingDropInClients.Count);
             for (var wait = 0; wait < 100 && !Server.Errors.Any(e => e.Error.Contains("localhost:9")); wait++)
                 Thread.Sleep(50);
             Assert.Contains(Server.Errors, e => e.Method == "MainActivity.OnCreate" && e.Error.Contains("localhost:9"));

@@ -66,83 +66,91 @@ namespace App_eParkingXamarin.Droid
 
                     foreach (var serviceUrlPark in listServiceUrlParkList)
                     {
-                        string routineString = MainActivity.SyncGetRequest($"{serviceUrlPark}/GetConfiguration");
-                        if (!string.IsNullOrEmpty(routineString))
+                        try
                         {
-                            GetConfigurationResult calledConfigurationData = JsonConvert.DeserializeObject<GetConfigurationResult>(routineString);
-                            if (calledConfigurationData != null)
+                            string routineString = MainActivity.SyncGetRequest($"{serviceUrlPark}/GetConfiguration");
+                            if (!string.IsNullOrEmpty(routineString))
                             {
-                                string clientTokenCallString = MainActivity.SyncGetRequest($"{calledConfigurationData.BraintreeUrlApi}/Transactions/ClientToken");
-                                if (!string.IsNullOrEmpty(clientTokenCallString))
+                                GetConfigurationResult calledConfigurationData = JsonConvert.DeserializeObject<GetConfigurationResult>(routineString);
+                                if (calledConfigurationData != null)
                                 {
-                                    GetClientTokenResult responseCall = JsonConvert.DeserializeObject<GetClientTokenResult>(clientTokenCallString);
-                                    if (responseCall != null && responseCall.Status && !string.IsNullOrEmpty(responseCall.Message))
+                                    string clientTokenCallString = MainActivity.SyncGetRequest($"{calledConfigurationData.BraintreeUrlApi}/Transactions/ClientToken");
+                                    if (!string.IsNullOrEmpty(clientTokenCallString))
                                     {
-                                        var dropInClientVip = new DropInClient(this, responseCall.Message);
-                                        dropInClientVip.SetListener(this);
-                                        LogoutParkingDropInClients.Add(new DropInUser() { UserBraintreeUrl = calledConfigurationData.BraintreeUrlApi }, dropInClientVip);
-
-                                        //Logged Instance
-                                        if ((!string.IsNullOrEmpty(Settings.lastEmailSess) && !string.IsNullOrEmpty(Settings.lastPasswordSess)) || (!string.IsNullOrEmpty(Settings.lastEmail) && !string.IsNullOrEmpty(Settings.lastPassword)))
+                                        GetClientTokenResult responseCall = JsonConvert.DeserializeObject<GetClientTokenResult>(clientTokenCallString);
+                                        if (responseCall != null && responseCall.Status && !string.IsNullOrEmpty(responseCall.Message))
                                         {
-                                            var settingsIso = new JsonSerializerSettings();
-                                            var dtConverter = new IsoDateTimeConverter() { DateTimeFormat = "yyyyMMddTHHmmssZ" };
-                                            settingsIso.Converters.Add(dtConverter);
+                                            var dropInClientVip = new DropInClient(this, responseCall.Message);
+                                            dropInClientVip.SetListener(this);
+                                            LogoutParkingDropInClients.Add(new DropInUser() { UserBraintreeUrl = calledConfigurationData.BraintreeUrlApi }, dropInClientVip);
 
-                                            var userEmail = string.IsNullOrEmpty(Settings.lastEmailSess) ? Settings.lastEmail : Settings.lastEmailSess;
-                                            var userPsw = string.IsNullOrEmpty(Settings.lastPasswordSess) ? Settings.lastPassword : Settings.lastPasswordSess;
-                                            var userEmailQuery = Uri.EscapeDataString(userEmail ?? string.Empty);
-                                            var userPswQuery = Uri.EscapeDataString(userPsw ?? string.Empty);
-                                            UserModel userLoggedCheckOp = null;
-                                            string operatorLogged = MainActivity.SyncGetRequest($"{serviceUrlPark}/LoginOperator?Username={userEmailQuery}&Password={userPswQuery}");
-                                            if (!string.IsNullOrEmpty(operatorLogged))
+                                            //Logged Instance
+                                            if ((!string.IsNullOrEmpty(Settings.lastEmailSess) && !string.IsNullOrEmpty(Settings.lastPasswordSess)) || (!string.IsNullOrEmpty(Settings.lastEmail) && !string.IsNullOrEmpty(Settings.lastPassword)))
                                             {
-                                                userLoggedCheckOp = JsonConvert.DeserializeObject<UserModel>(operatorLogged, settingsIso);
-                                                if (userLoggedCheckOp != null && userLoggedCheckOp.User != null)
-                                                {
-                                                    userLoggedCheckOp.User.IsOperator = true;
-                                                }
-                                            }
-                                            if (userLoggedCheckOp == null || userLoggedCheckOp.User == null)
-                                            {
-                                                string managerOp = MainActivity.SyncGetRequest($"{serviceUrlPark}/Login?Username={userEmailQuery}&Password={userPswQuery}&MerchantId={calledConfigurationData.MerchantId}");
-                                                if (!string.IsNullOrEmpty(managerOp))
-                                                {
-                                                    userLoggedCheckOp = JsonConvert.DeserializeObject<UserModel>(managerOp, settingsIso);
-                                                }
-                                            }
+                                                var settingsIso = new JsonSerializerSettings();
+                                                var dtConverter = new IsoDateTimeConverter() { DateTimeFormat = "yyyyMMddTHHmmssZ" };
+                                                settingsIso.Converters.Add(dtConverter);
 
-                                            if (userLoggedCheckOp != null && userLoggedCheckOp.User != null)
-                                            {
-                                                var user = new DropInUser()
+                                                var userEmail = string.IsNullOrEmpty(Settings.lastEmailSess) ? Settings.lastEmail : Settings.lastEmailSess;
+                                                var userPsw = string.IsNullOrEmpty(Settings.lastPasswordSess) ? Settings.lastPassword : Settings.lastPasswordSess;
+                                                var userEmailQuery = Uri.EscapeDataString(userEmail ?? string.Empty);
+                                                var userPswQuery = Uri.EscapeDataString(userPsw ?? string.Empty);
+                                                UserModel userLoggedCheckOp = null;
+                                                string operatorLogged = MainActivity.SyncGetRequest($"{serviceUrlPark}/LoginOperator?Username={userEmailQuery}&Password={userPswQuery}");
+                                                if (!string.IsNullOrEmpty(operatorLogged))
                                                 {
-                                                    UserBraintreeUrl = calledConfigurationData.BraintreeUrlApi,
-                                                    Code = userLoggedCheckOp.User.Code,
-                                                    Username = userLoggedCheckOp.User.Username,
-                                                    Email = userLoggedCheckOp.User.Email
-                                                };
-                                                string operatorIdBraintree = JsonConvert.DeserializeObject<string>(MainActivity.SyncGetRequest($"{serviceUrlPark}/GetCustomerIdBraintree?vipCode={userLoggedCheckOp.User.Code}&merchantId={calledConfigurationData.MerchantId}"));
-                                                operatorIdBraintree = string.IsNullOrEmpty(operatorIdBraintree) ? userLoggedCheckOp.User?.IdBraintree : operatorIdBraintree;
-
-                                                string clientTokenCallStringLogged = MainActivity.SyncGetRequest($"{calledConfigurationData.BraintreeUrlApi}/Transactions/ClientToken?customerId={operatorIdBraintree}");
-                                                if (!string.IsNullOrEmpty(clientTokenCallStringLogged))
-                                                {
-                                                    GetClientTokenResult responseCallLogged = JsonConvert.DeserializeObject<GetClientTokenResult>(clientTokenCallStringLogged);
-                                                    if (responseCallLogged != null && responseCallLogged.Status && !string.IsNullOrEmpty(responseCallLogged.Message))
+                                                    userLoggedCheckOp = JsonConvert.DeserializeObject<UserModel>(operatorLogged, settingsIso);
+                                                    if (userLoggedCheckOp != null && userLoggedCheckOp.User != null)
                                                     {
-                                                        var dropInClientVipLogged = new DropInClient(this, responseCallLogged.Message);
-                                                        dropInClientVipLogged.SetListener(this);
-                                                        LoggedParkingDropInClients.Add(user, dropInClientVipLogged);
+                                                        userLoggedCheckOp.User.IsOperator = true;
                                                     }
                                                 }
-                                            }
+                                                if (userLoggedCheckOp == null || userLoggedCheckOp.User == null)
+                                                {
+                                                    string managerOp = MainActivity.SyncGetRequest($"{serviceUrlPark}/Login?Username={userEmailQuery}&Password={userPswQuery}&MerchantId={calledConfigurationData.MerchantId}");
+                                                    if (!string.IsNullOrEmpty(managerOp))
+                                                    {
+                                                        userLoggedCheckOp = JsonConvert.DeserializeObject<UserModel>(managerOp, settingsIso);
+                                                    }
+                                                }
 
+                                                if (userLoggedCheckOp != null && userLoggedCheckOp.User != null)
+                                                {
+                                                    var user = new DropInUser()
+                                                    {
+                                                        UserBraintreeUrl = calledConfigurationData.BraintreeUrlApi,
+                                                        Code = userLoggedCheckOp.User.Code,
+                                                        Username = userLoggedCheckOp.User.Username,
+                                                        Email = userLoggedCheckOp.User.Email
+                                                    };
+                                                    string operatorIdBraintree = JsonConvert.DeserializeObject<string>(MainActivity.SyncGetRequest($"{serviceUrlPark}/GetCustomerIdBraintree?vipCode={userLoggedCheckOp.User.Code}&merchantId={calledConfigurationData.MerchantId}"));
+                                                    operatorIdBraintree = string.IsNullOrEmpty(operatorIdBraintree) ? userLoggedCheckOp.User?.IdBraintree : operatorIdBraintree;
+
+                                                    string clientTokenCallStringLogged = MainActivity.SyncGetRequest($"{calledConfigurationData.BraintreeUrlApi}/Transactions/ClientToken?customerId={operatorIdBraintree}");
+                                                    if (!string.IsNullOrEmpty(clientTokenCallStringLogged))
+                                                    {
+                                                        GetClientTokenResult responseCallLogged = JsonConvert.DeserializeObject<GetClientTokenResult>(clientTokenCallStringLogged);
+                                                        if (responseCallLogged != null && responseCallLogged.Status && !string.IsNullOrEmpty(responseCallLogged.Message))
+                                                        {
+                                                            var dropInClientVipLogged = new DropInClient(this, responseCallLogged.Message);
+                                                            dropInClientVipLogged.SetListener(this);
+                                                            LoggedParkingDropInClients.Add(user, dropInClientVipLogged);
+                                                        }
+                                                    }
+                                                }
+
+                                            }
                                         }
                                     }
+
                                 }
 
                             }
-
+                        }
+                        catch (Exception ex)
+                        {
+                            var Svc = new eParkingServices();
+                            Task.Run(async () => { await Svc.LogErrors(ex.ToString(), Svc.GetDeclaringName(nameof(OnCreate))); });
                         }
                     }
 
@@ -177,7 +185,7 @@ namespace App_eParkingXamarin.Droid
 
         private static string SyncGetRequest(string url)
         {
-            var httpClient = new HttpClient();
+            using var httpClient = new HttpClient();
             var responseTask = Task.Run(() => httpClient.GetAsync(url));
             responseTask.Wait();
             var readTask = responseTask.Result.Content.ReadAsStringAsync();
