@@ -21,14 +21,13 @@ namespace App_eParkingXamarin.Droid
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            Color invalidateColor = AppConfig.InvalidateColor;
             base.OnElementPropertyChanged(sender, e);
 
             if (e.PropertyName == ExtendedEntry.required.PropertyName)
             {
                 if (((ExtendedEntry)Element).isRequired)
                 {
-                    Element.PlaceholderColor = invalidateColor;
+                    Element.PlaceholderColor = AppConfig.InvalidateColor;
                 }
                 else
                 {
